@@ -4,9 +4,14 @@ namespace ShellMenuDemo
     /// Holds the command names the menu passes in for each demo entry. A value must stay identical
     /// to the name the menu sends, so changing a string breaks its entry, while renaming the
     /// constant does not.
+    /// Command names that arrive on the command line when a shell menu entry is chosen. Each value
+    /// must match, character for character, the name the entry was registered with, or the chosen
+    /// entry will not be recognised.
     /// </summary>
     internal class CommandLineArguments
     {
+        #region Constants
+
         // Regular menu items
         public const string Command_BoldMenuItem = "BoldMenuItem";
         public const string Command_MenuItemWithoutIcon = "MenuItemWithoutIcon";
@@ -35,7 +40,13 @@ namespace ShellMenuDemo
         public const string Command_CheckedMenuItemRoundGreen = "CheckedMenuItemRoundGreen";
 
         // Menu items that are hidden
+        /// <summary>
+        /// Extension filtering happens where the entry is registered; this name only identifies the
+        /// command.
+        /// </summary>
         public const string Command_ThisMenuItemIsShownOnlyForJpgGifPngFiles = "ThisMenuItemIsShownOnlyForJpgGifPngFiles";
         public const string Command_ThisMenuItemIsShownOnlyForDirectoriesNotFiles = "ThisMenuItemIsShownOnlyForDirectoriesNotFiles";
+
+        #endregion
     }
 }
