@@ -2,6 +2,7 @@
 // shell menu entries in the current user's registry; the shell that shows them is not rebuilt.
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Microsoft.Win32;
 
@@ -31,10 +32,10 @@ namespace WindowsShellMenu
       public static string LicenseKey { get; set; }
 
       /// <summary>
-      /// The command line this process was started with.
+      /// The command line this process was started with, less the exe itself.
       /// </summary>
       public static readonly ShellMenuStartupCommand StartupCommand =
-         new ShellMenuStartupCommand(Environment.GetCommandLineArgs());
+         new ShellMenuStartupCommand(Environment.GetCommandLineArgs().Skip(1).ToArray());
 
       /// <summary>
       /// The entries saved for this program, read back from storage on first use.

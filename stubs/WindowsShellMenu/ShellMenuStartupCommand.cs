@@ -14,11 +14,9 @@ namespace WindowsShellMenu
 
       readonly string[] arguments;
 
-      internal ShellMenuStartupCommand(string[] commandLineArgs)
+      internal ShellMenuStartupCommand(string[] arguments)
       {
-         // The first element is the exe itself.
-         arguments = new string[commandLineArgs.Length - 1];
-         Array.Copy(commandLineArgs, 1, arguments, 0, arguments.Length);
+         this.arguments = arguments;
       }
 
       /// <summary>
