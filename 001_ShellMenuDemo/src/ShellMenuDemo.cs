@@ -100,22 +100,22 @@ namespace ShellMenuDemo
            name    = "Run Command #1";
            command = ShellMenuItemCommand.ToRunThisProgram("RunCommand1");
            icon    = ShellMenuItemIcon.CubeRainbow;
-           // The parent is passed as the item reference in the last argument, so the path argument
-           // is left null.
-           string parentMenuItemFullPath = null;
+           // The parent is passed as the item reference in the last argument. fileAttributes is
+           // left null, so no file-type filter applies.
+           string fileAttributes = null;
            // Every ToRunThisProgram argument here must match the string tested in Main exactly. If
            // one side is renamed, the click falls through to the demo form.
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
            name    = "Run Command #2";
            command = ShellMenuItemCommand.ToRunThisProgram("RunCommand2");
            icon    = ShellMenuItemIcon.CubeBlueDecorated;
-           parentMenuItemFullPath = null;
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           fileAttributes = null;
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
            name    = "Run Command #3";
            command = ShellMenuItemCommand.ToRunThisProgram("RunCommand3");
            icon    = ShellMenuItemIcon.CubeBlueBorder;
-           parentMenuItemFullPath = null;
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           fileAttributes = null;
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
  
          // Creating sub menu box 1
          ShellMenuItem subSubmenuBox1 = null;
@@ -123,31 +123,31 @@ namespace ShellMenuDemo
          // reference mainSubmenuBox1, not by its name.
          name = "Menu item with submenu";
          command  = null;
-         parentMenuItemFullPath = null;
+         fileAttributes = null;
          icon = ShellMenuItemIcon.Arrow3DBlue;
          // The returned reference is kept so the next three items land one level deeper, inside
          // this box.
-         subSubmenuBox1 = allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+         subSubmenuBox1 = allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
 
          // Creating menu items in to night submenu box 1
          name = "Run Command #4";
          command  = ShellMenuItemCommand.ToRunThisProgram("RunCommand4");
          icon = ShellMenuItemIcon.AppleBlue;
-         parentMenuItemFullPath = null;
-         allMenuItems.Add(name, command, icon, parentMenuItemFullPath, subSubmenuBox1);
+         fileAttributes = null;
+         allMenuItems.Add(name, command, icon, fileAttributes, subSubmenuBox1);
  
          // Run Command #4 to #6 share one icon. Only the argument string tells them apart in Main.
          name = "Run Command #5";
          command  = ShellMenuItemCommand.ToRunThisProgram("RunCommand5");
          icon = ShellMenuItemIcon.AppleBlue;
-         parentMenuItemFullPath = null;
-         allMenuItems.Add(name, command, icon, parentMenuItemFullPath, subSubmenuBox1);
+         fileAttributes = null;
+         allMenuItems.Add(name, command, icon, fileAttributes, subSubmenuBox1);
  
          name = "Run Command #6";
          command  = ShellMenuItemCommand.ToRunThisProgram("RunCommand6");
          icon = ShellMenuItemIcon.AppleBlue;
-         parentMenuItemFullPath = null;
-         allMenuItems.Add(name, command, icon, parentMenuItemFullPath, subSubmenuBox1);
+         fileAttributes = null;
+         allMenuItems.Add(name, command, icon, fileAttributes, subSubmenuBox1);
 
          // - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - 
          // Add '------------' separator to shell context menu
@@ -220,20 +220,20 @@ namespace ShellMenuDemo
            // anywhere in this program.
            command = ShellMenuItemCommand.ToRunThisProgram("CheckedMenuItemStandard");
            icon    = ShellMenuItemIcon.TickStandardBlack;
-           parentMenuItemFullPath  = null;
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           fileAttributes  = null;
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
            
            name    = "3D Green";
            command = ShellMenuItemCommand.ToRunThisProgram("CheckedMenuItem3DGreen");
            icon    = ShellMenuItemIcon.Tick3DGreen;
-           parentMenuItemFullPath  = null;
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           fileAttributes  = null;
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
            
            name    = "Round Green";
            command = ShellMenuItemCommand.ToRunThisProgram("CheckedMenuItemRoundGreen");
            icon    = ShellMenuItemIcon.TickRoundGreen;
-           parentMenuItemFullPath  = null;
-           allMenuItems.Add(name, command, icon, parentMenuItemFullPath, mainSubmenuBox1);
+           fileAttributes  = null;
+           allMenuItems.Add(name, command, icon, fileAttributes, mainSubmenuBox1);
 
          // - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - - 
          // Add '------------' separator to shell context menu
